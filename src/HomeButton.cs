@@ -1,0 +1,87 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class HomeButton : MonoBehaviour
+{
+    public Button BtnPlay;
+    public Button BtnRate;
+    public Button BtnSound;
+    public Button BtnQuit;
+    public Button BtnMore;
+	public GameObject PopupExit;
+    private bool isVolum = false;
+
+    public Sprite soundOn;
+    public Sprite soundOff;
+
+    void Start()
+    {
+        // AudioListener.volume outlives scene loads, so the icon follows it. A value other than 0
+        // or 1 keeps the default sprite.
+        if (AudioListener.volume == 1)
+        {
+            Image vl = BtnSound.GetComponent<Image>();
+            vl.sprite = soundOn;
+        }
+        else if (AudioListener.volume == 0)
+        {
+            Image vl = BtnSound.GetComponent<Image>();
+            vl.sprite = soundOff;
+        }
+        BtnPlay.onClick.AddListener(ActionBtnPlayClick);
+        BtnRate.onClick.AddListener(ActionBtnRateClick);
+        BtnSound.onClick.AddListener(ActionBtnSoundClick);
+        BtnQuit.onClick.AddListener(ActionBtnQuitClick);
+        BtnMore.onClick.AddListener(ActionBtnMoreClick);
+    }
+    void Update()
+    {
+        // Escape, which is the Android back key, goes through the same handler as the Quit button.
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            ActionBtnQuitClick();
+        }
+    }
+    public void ActionBtnPlayClick()
+    {
+        ManagerSound.Ins.PlaySoundButton();
+        Application.LoadLevel("MapLevel");
+    }
+    public void ActionBtnRateClick()
+    {
+        ManagerSound.Ins.PlaySoundButton();
+        Application.OpenURL("market://details?id=" + PlayerPrefs.GetString("market_package"));
+    }
+    public void ActionBtnMoreClick()
+    {
+        ManagerSound.Ins.PlaySoundButton();
+        Application.OpenURL("market://details?id=" + PlayerPrefs.GetString("market_package"));
+    }
+    public void ActionBtnSoundClick()
+    {
+        ManagerSound.Ins.PlaySoundButton();
+        // isVolum true means muted. Pause, volume and sprite change together so they stay in step.
+        if (!isVolum)
+        {
+            isVolum = true;
+            AudioListener.pause = true;
+            AudioListener.volume = 0;
+            Image vl = BtnSound.GetComponent<Image>();
+            vl.sprite = soundOff;
+        }
+        else
+        {
+            isVolum = false;
+            AudioListener.pause = false;
+            AudioListener.volume = 1;
+            Image vl = BtnSound.GetComponent<Image>();
+            vl.sprite = soundOn;
+        }
+
+    }
+    public void ActionBtnQuitClick()
+	{
+        ManagerSound.Ins.PlaySoundButton();
+
+	}
+}
