@@ -64,7 +64,7 @@ public class ActionBtnMapLevel : MonoBehaviour
         ManagerAds.ShowAdmobFull();
         API.MarketSearchStore();
         print("QC");
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
         Application.LoadLevel("Main Menu");
     }
     //mở mua quai
@@ -87,14 +87,14 @@ public class ActionBtnMapLevel : MonoBehaviour
 
     public void SetPower()
     {
-		scoredan = PlayerPrefs.GetInt("ScoreDan");
-		PlayerPrefs.SetInt ("ScoreDan", scoredan + 10);
         index = PlayerPrefs.GetInt("index");
         MaxMoney = PlayerPrefs.GetInt("Money");
         // Cost is listMoney[index]. A purchase reads the next cost before saving, so the list
-        // needs an entry at index + 1.
+        // needs an entry at index + 1. Only a purchase adds the bullet damage bonus.
         if (MaxMoney >= listMoney[index])
         {
+		scoredan = PlayerPrefs.GetInt("ScoreDan");
+		PlayerPrefs.SetInt ("ScoreDan", scoredan + 10);
             MaxMoney -= listMoney[index];
             TextCost.text = listMoney[index + 1].ToString();
             PlayerPrefs.SetInt("index", index + 1);

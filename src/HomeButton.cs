@@ -44,22 +44,22 @@ public class HomeButton : MonoBehaviour
     }
     public void ActionBtnPlayClick()
     {
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
         Application.LoadLevel("MapLevel");
     }
     public void ActionBtnRateClick()
     {
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
         Application.OpenURL("market://details?id=" + PlayerPrefs.GetString("market_package"));
     }
     public void ActionBtnMoreClick()
     {
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
         Application.OpenURL("market://details?id=" + PlayerPrefs.GetString("market_package"));
     }
     public void ActionBtnSoundClick()
     {
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
         // isVolum true means muted. Pause, volume and sprite change together so they stay in step.
         if (!isVolum)
         {
@@ -81,7 +81,8 @@ public class HomeButton : MonoBehaviour
     }
     public void ActionBtnQuitClick()
 	{
-        ManagerSound.Ins.PlaySoundButton();
+        SoundController.Instance.PlaySoundEffect(Sounds.button);
+        PopupExit.SetActive(true);
 
 	}
 }

@@ -79,13 +79,13 @@ public class LevelItem : MonoBehaviour
 
         for (int i = 0; i < numStar; i++)
         {
-            Stars[i].sprite = LevelController.Instance.StarOn;
+            Stars[i].sprite = LevelControler.Instance.StarOn;
             Stars[i].gameObject.SetActive(true);
         }
 
         for (int i = numStar; i < 3; i++)
         {
-            Stars[i].sprite = LevelController.Instance.StarOff;
+            Stars[i].sprite = LevelControler.Instance.StarOff;
             Stars[i].gameObject.SetActive(true);
         }
 
@@ -128,7 +128,7 @@ public class LevelItem : MonoBehaviour
         if (level <= MaxLevel)
         {
             Time.timeScale = 1;
-            ManagerSound.Ins.PlaySoundButton();
+            SoundController.Instance.PlaySoundEffect(Sounds.button);
             PlayerPrefs.SetInt("statusDan", 1);
             // ManagerController reads levelgame in Lever1 to choose which level file to load.
             PlayerPrefs.SetInt("levelgame", level);

@@ -60,7 +60,7 @@ public class levelitem : MonoBehaviour
         {
       
             Time.timeScale = 1;
-            ManagerSound.Ins.PlaySoundButton();
+            SoundController.Instance.PlaySoundEffect(Sounds.button);
             PlayerPrefs.SetInt("statusDan",1);
             // Saves the chosen level for SpawnEnemyPath and loads scene "Lever1".
             PlayerPrefs.SetInt("levelgame", System.Convert.ToInt32(name));
