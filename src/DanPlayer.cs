@@ -23,8 +23,8 @@ public class DanPlayer : MonoBehaviour {
         CancelInvoke("SpawnDan");
     }
 
-	// Update is called once per frame
-	void Update () {
+	// The volley, repeated every 0.2 s from OnEnable
+	void SpawnDan () {
         if (!ManagerController.Instance.isShowWin) {
             IDBull = PlayerControler.Ins.id;
             // At status 0 or 1, any id fires one centred bullet, so the id must be a valid index

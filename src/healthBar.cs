@@ -134,13 +134,15 @@ public class healthBar : MonoBehaviour
     }
 
     /// <summary>
-    /// All three checks run on every trigger, and each one filters by tag.
+    /// All five checks run on every trigger, and each one filters by tag.
     /// </summary>
     void OnTriggerEnter2D(Collider2D other)
     {
         PlayerChamEnemy(other);
         PlayerChamBoss(other);
         PlayerChamDanEnemy(other);
+        PlayerChamVatPham(other);
+        PlayerChamQua(other);
       
 
     }
