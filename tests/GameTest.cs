@@ -62,6 +62,8 @@ public abstract class GameTest : IDisposable
         }
     }
 
+    protected static GameObject Child(string name) { return Player.transform.Cast<Transform>().First(t => t.name == name).gameObject; }
+
     protected static GameObject Player { get { return PlayerControler.Ins.gameObject; } }
     protected static GameObject EnemyBullet { get { return ManagerController.Instance.listQuaiPrefab[1].GetComponent<EnemyShip>().DanEnemy[0]; } }
 
