@@ -19,6 +19,7 @@ public abstract class GameTest : IDisposable
     {
         Scenes.Register();
         PlayerLoop.Reset(saves);
+        UnityEngine.Random.InitState(7);
         Console.SetError(errors);
     }
 

@@ -31,6 +31,22 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void EveryLevelFileLoadsAndABossClosesEveryFifthLevel()
+    {
+        Level(1);
+        int[] bosses = { 6, 7, 8, 9, 11, 12 };
+        for (int level = 1; level <= 30; level++)
+        {
+            ManagerController.Instance.levelgame = level;
+            ManagerController.Instance.CreatLevelData();
+            List<List<int>> waves = ManagerController.Instance.listInt;
+            Assert.All(waves.Take(waves.Count - 1).SelectMany(w => w), kind => Assert.Contains(kind, new[] { 1, 2, 3, 4, 5, 10, 13 }));
+            if (level % 5 == 0) Assert.Equal(new List<int> { bosses[(level - 1) / 5] }, waves.Last());
+            else Assert.All(waves.Last(), kind => Assert.DoesNotContain(kind, bosses));
+        }
+    }
+
+    [Fact]
     public void DraggingMovesTheShipWithinTheView()
     {
         Level(1);
