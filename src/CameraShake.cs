@@ -8,7 +8,7 @@ public class CameraShake : MonoBehaviour
 {
     public static CameraShake Ins;
     public float shake;
-    public float shakeAmount = 0.1f;
+    const float shakeAmount = 0.1f;
     Vector3 restPosition;
 
     void Awake()
