@@ -67,7 +67,7 @@ namespace UnityEngine
             foreach (Collider2D a in listening)
                 foreach (Collider2D b in colliders)
                     if (a != b && a.gameObject != b.gameObject && Overlap(a, b))
-                        overlapping.Add(a.GetHashCode() < b.GetHashCode() ? (a, b) : (b, a));
+                        overlapping.Add(a.id < b.id ? (a, b) : (b, a));
             foreach (var pair in contacts.Where(p => !overlapping.Contains(p)).ToList())
             {
                 contacts.Remove(pair);

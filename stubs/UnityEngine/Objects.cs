@@ -15,6 +15,8 @@ namespace UnityEngine
     {
         [NonSerialized] string _name;
         [NonSerialized] internal bool destroyed;
+        static int made;
+        [NonSerialized] internal readonly int id = ++made;
         public virtual string name { get { return _name; } set { _name = value; } }
 
         /// <summary>A destroyed object compares equal to null, as in Unity.</summary>
