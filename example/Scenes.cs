@@ -225,6 +225,7 @@ public static class Scenes
         }
         GameObject rocket = Prefab("Rocket", holder, "Rocket", 0.1f, 0.3f);
         Shape<BoxCollider2D>(rocket, 0.1f, 0.3f);
+        rocket.AddComponent<DanEnemy>();
 
         var bullets = new List<GameObject>();
         for (int i = 0; i < 4; i++)
@@ -252,6 +253,7 @@ public static class Scenes
         star.AddComponent<CircleCollider2D>().radius = 0.15f;
         star.AddComponent<StarDiem>();
         GameObject tangMau = Prefab("TangMau", holder, "Untagged", 0.4f, 0.4f);
+        tangMau.AddComponent<Rigidbody2D>().gravityScale = 0.3f;
         Shape<BoxCollider2D>(tangMau, 0.4f, 0.4f);
         tangMau.AddComponent<TangMau>();
 
@@ -342,7 +344,6 @@ public static class Scenes
         Obj("healthBarBoss", manager.thanhmauBoss.transform).AddComponent<Image>().sprite = Art("boss_health");
 
         manager.popUpWIn = Inactive(Obj("popUpWIn", canvas));
-        manager.popUpWIn.transform.localScale = Vector3.one * 0.5f;
         manager.popUpWIn.AddComponent<PopUpWinDoMove>();
         Btn("Next", manager.popUpWIn.transform, manager.btnNextLevel);
         Btn("Restart", manager.popUpWIn.transform, manager.btnRestartLevel);
@@ -359,6 +360,7 @@ public static class Scenes
         manager.star1 = WinStar(1);
         manager.star2 = WinStar(2);
         manager.star3 = WinStar(3);
+        manager.popUpWIn.transform.localScale = Vector3.one * 0.5f;
         manager.youwon = Inactive(Obj("youwon", canvas));
         manager.youwon.AddComponent<Image>().sprite = Art("youwon");
 

@@ -93,10 +93,10 @@ public class ActionBtnMapLevel : MonoBehaviour
         // needs an entry at index + 1. Only a purchase adds the bullet damage bonus.
         if (MaxMoney >= listMoney[index])
         {
-		scoredan = PlayerPrefs.GetInt("ScoreDan");
-		PlayerPrefs.SetInt ("ScoreDan", scoredan + 10);
             MaxMoney -= listMoney[index];
             TextCost.text = listMoney[index + 1].ToString();
+            scoredan = PlayerPrefs.GetInt("ScoreDan");
+            PlayerPrefs.SetInt ("ScoreDan", scoredan + 10);
             PlayerPrefs.SetInt("index", index + 1);
 			GameObject.Find("money").GetComponent<Text> ().text = MaxMoney.ToString();
             PlayerPrefs.SetInt("Money", MaxMoney);

@@ -206,5 +206,13 @@ public class SpawnEnemyPath : MonoBehaviour
         PlayerPrefs.SetInt("path", pathIndex);
     }
 
+    public void DanEnemy()
+    {
+        foreach (var obj in listobj)
+        {
+            obj.GetComponent<EnemyShip>().SpawnDanEnemy();
+        }
+    }
+
    
 }

@@ -93,6 +93,7 @@ public class healthBar : MonoBehaviour
         setHealthBar(calhealth);
         if (ManagerController.Instance.cur_Health <= 0)
         {
+            ScorePlayerLost.text = PlayerControler.Ins.ScorePlayer.ToString();
             highScore.text = PlayerPrefs.GetInt("HighScore").ToString();
             ManagerController.Instance.isShowGameOver = true;
             ExplosionLost.Spawn();
@@ -112,6 +113,7 @@ public class healthBar : MonoBehaviour
         setHealthBar(calhealth);
         if (ManagerController.Instance.cur_Health <= 0)
         {
+            ScorePlayerLost.text = PlayerControler.Ins.ScorePlayer.ToString();
             highScore.text = PlayerPrefs.GetInt("HighScore").ToString();
             ManagerController.Instance.isShowGameOver = true;
             ExplosionLost.Spawn();

@@ -12,7 +12,7 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
     protected readonly string saves = Directory.CreateTempSubdirectory("shooter").FullName;
-    readonly StringWriter errors = new StringWriter();
+    protected readonly StringWriter errors = new StringWriter();
     readonly TextWriter stderr = Console.Error;
 
     protected GameTest()

@@ -112,6 +112,15 @@ public class LevelTests : GameTest
         GameObject shot = Hit(Bullet_Player.Ins.bullet_player[0], boss.transform.position);
         Assert.False(shot.activeSelf);
         Assert.Equal(fill - 100f / 7000, Find<Image>("healthBarBoss").fillAmount, 4);
+
+        Level(20, false, new[] { 9 });
+        Game.Wait(1.2f);
+        GameObject rocket = Live("Rocket(Clone)")[0];
+        float launched = rocket.transform.position.y;
+        Game.Wait(1);
+        Assert.True(rocket.transform.position.y < launched - 1);
+        Game.Wait(10);
+        Assert.InRange(Live("Rocket").Count, 1, 60);
     }
 
     [Fact]
@@ -146,15 +155,18 @@ public class LevelTests : GameTest
         Game.Wait(5);
         Assert.True(Player.GetComponent<CircleCollider2D>().enabled);
         ManagerController.Instance.cur_Health = 10;
+        PlayerControler.Ins.ScorePlayer = 120;
         Hit(EnemyBullet, Player.transform.position);
         Assert.True(ManagerController.Instance.isShowGameOver);
-        Assert.NotNull(GameObject.Find("popUpLost"));
+        Assert.Equal("120", Find<Text>("ScoreLost").text);
         Assert.Null(GameObject.Find("player"));
         Game.Click("RestartLost");
         Hit(ManagerController.Instance.listQuaiPrefab[2], Player.transform.position);
         Assert.Equal(90, ManagerController.Instance.cur_Health);
-        Game.Click("Pause");
-        Assert.Null(GameObject.Find("MapLost"));
+        ManagerController.Instance.cur_Health = 10;
+        PlayerControler.Ins.ScorePlayer = 70;
+        Hit(ManagerController.Instance.listQuaiPrefab[2], Player.transform.position);
+        Assert.Equal("70", Find<Text>("ScoreLost").text);
     }
 
     [Fact]
@@ -187,6 +199,9 @@ public class LevelTests : GameTest
             Assert.Equal((id, status), (PlayerControler.Ins.id, PlayerControler.Ins.status));
         }
         Assert.Empty(Live("ItemDan"));
+        GameObject pack = ManagerController.Instance.TangMau.Spawn(new Vector3(0, 5.67f, 0), Quaternion.identity);
+        Game.Wait(1);
+        Assert.InRange(pack.transform.position.y, -7, 5.5f);
         ManagerController.Instance.cur_Health = 50;
         Hit(ManagerController.Instance.TangMau, at);
         Assert.Equal(70, ManagerController.Instance.cur_Health);
@@ -318,6 +333,19 @@ public class LevelTests : GameTest
         EnemyShip enemy = Live("Enemy" + kind)[0].GetComponent<EnemyShip>();
         Assert.Equal((health, score), (enemy.max_healthEnemy, enemy.scoreEnemy));
         Assert.Equal(score, EnemyBullet.Spawn(new Vector3(2, 0, 0), Quaternion.identity).GetComponent<DanEnemy>().scoreDanEnemy);
+    }
+
+    [Fact]
+    public void OnlyLevelsElevenToFifteenAddTheSpawnersVolley()
+    {
+        foreach (int level in new[] { 10, 11, 15, 16 })
+        {
+            Level(level, false, new[] { 1 });
+            Game.Wait(1);
+            Live("Enemy1")[0].GetComponent<EnemyShip>().CancelInvoke("SpawnDanEnemy");
+            Game.Wait(1.5f);
+            Assert.Equal(level > 10 && level <= 15, Live("DanEnemy").Any());
+        }
     }
 
     [Fact]

@@ -120,6 +120,13 @@ public class MapTests : GameTest
         Assert.Equal(0.2f, PlayerPrefs.GetFloat("Pow"), 3);
         Load("MapLevel");
         Assert.Equal(0.2f, GameObject.Find("ActionBtnMapLevel").GetComponent<ActionBtnMapLevel>().Power.GetComponent<Image>().fillAmount, 3);
+        PlayerPrefs.SetInt("index", 10);
+        PlayerPrefs.SetInt("Money", 5000);
+        Game.Click("Upgrade");
+        Game.Click("Pow");
+        Assert.Contains("ArgumentOutOfRangeException", errors.ToString());
+        errors.GetStringBuilder().Clear();
+        Assert.Equal((5000, 10, 20), (PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("index"), PlayerPrefs.GetInt("ScoreDan")));
     }
 
     [Fact]
