@@ -91,6 +91,8 @@ public static class Game
         if (!go.activeSelf) return;
         text.Append(indent).Append(go.name);
         if (go.GetComponent<SpriteRenderer>() != null) text.Append(" at ").Append(((Vector2)t.position).ToString());
+        if (t.localEulerAngles.z != 0) text.Append(" angle ").Append(t.localEulerAngles.z.ToString("0.0"));
+        if (t.localScale.x != 1 || t.localScale.y != 1) text.Append(" scale ").Append(((Vector2)t.localScale).ToString());
         Text label = go.GetComponent<Text>();
         if (label != null) text.Append(" \"").Append(label.text).Append('"');
         Image image = go.GetComponent<Image>();
