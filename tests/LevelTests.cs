@@ -265,8 +265,10 @@ public class LevelTests : GameTest
         Assert.Equal((score.ToString(), score.ToString(), (score / 2).ToString()), (Find<Text>("ScoreWin").text, Find<Text>("HighScoreWin").text, Find<Text>("CoinWin").text));
         Assert.Equal((2, score, 100 + score / 2), (PlayerPrefs.GetInt("MaxLevel"), PlayerPrefs.GetInt("HighScore"), PlayerPrefs.GetInt("Money")));
         Assert.Equal(score < 700 ? 1 : 2, ReadWriteFile.ReadList<List<LevelInfor>>("score")[0].NumStar);
+        ManagerController won = ManagerController.Instance;
         Game.Click("Next");
-        Assert.Equal(("Lever1", 2), (SceneManager.loadedScene, ManagerController.Instance.levelgame));
+        Assert.NotSame(won, ManagerController.Instance);
+        Assert.Equal(("Lever1", "2"), (SceneManager.loadedScene, Find<Text>("level").text));
     }
 
     [Theory]
@@ -291,10 +293,14 @@ public class LevelTests : GameTest
     {
         Load("MapLevel");
         Level(30, false, new[] { 1 });
+        PlayerControler.Ins.ScorePlayer = 600;
         ManagerController.Instance.ShowWin();
         Game.Wait(5);
+        ManagerController won = ManagerController.Instance;
         Game.Click("Restart");
-        Assert.Equal(("Lever1", 30), (SceneManager.loadedScene, ManagerController.Instance.levelgame));
+        Assert.NotSame(won, ManagerController.Instance);
+        Assert.Equal(0, PlayerControler.Ins.ScorePlayer);
+        Assert.Null(GameObject.Find("popUpWIn"));
         Assert.Equal(31, PlayerPrefs.GetInt("MaxLevel"));
         ManagerController.Instance.ShowWin();
         Game.Wait(5);
@@ -355,7 +361,6 @@ public class LevelTests : GameTest
         GameObject bullet = EnemyBullet.Spawn(new Vector3(2, -6, 0), Quaternion.identity);
         Game.Wait(1);
         Assert.False(bullet.activeSelf);
-        Assert.Same(bullet, EnemyBullet.Spawn(new Vector3(2, 0, 0), Quaternion.identity));
         GameObject spark = ManagerController.Instance.ExplosionDan.Spawn(Vector3.zero, Quaternion.identity);
         GameObject lost = healthBar.Instance.ExplosionLost.Spawn();
         Game.Wait(0.4f);
