@@ -1,5 +1,6 @@
-// Builds the three scenes as Unity's scene files would (shared/SCENES.md), with blank placeholder
-// art and sounds, and registers them with the engine stand-in.
+// Builds the three scenes, "Main Menu", "MapLevel" and "Lever1", with the objects and wiring that
+// Unity's scene files would hold, blank placeholder art and sounds, and registers them with the
+// engine stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;

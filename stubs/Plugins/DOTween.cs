@@ -7,8 +7,8 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum PathType { Linear, CatmullRom }
-    public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
+    public enum PathType { CatmullRom }
+    public enum PathMode { Full3D }
     public delegate void TweenCallback();
 
     /// <summary>A path drawn in the editor: its waypoints.</summary>
@@ -79,7 +79,7 @@ namespace DG.Tweening
         }
 
         /// <summary>From where the target stands through the waypoints in straight legs at an even speed.</summary>
-        public static Tween DOPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10)
+        public static Tween DOPath(this Transform target, Vector3[] path, float duration, PathType pathType, PathMode pathMode, int resolution)
         {
             var points = new List<Vector3> { target.position };
             points.AddRange(path);

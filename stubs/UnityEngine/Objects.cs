@@ -27,11 +27,6 @@ namespace UnityEngine
         public override bool Equals(object other) { return ReferenceEquals(this, other); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public static GameObject Instantiate(GameObject original)
-        {
-            return Instantiate(original, original.transform.position, original.transform.rotation);
-        }
-
         /// <summary>Clones the hierarchy with its components and field values; references inside it point at the clone.</summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
@@ -110,7 +105,6 @@ namespace UnityEngine
         public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public GameObject gameObject { get { return this; } }
 
-        public GameObject(string name) : this(name, new Type[0]) { }
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
@@ -154,7 +148,7 @@ namespace UnityEngine
         [NonSerialized] internal GameObject _gameObject;
         public GameObject gameObject { get { return _gameObject; } internal set { _gameObject = value; } }
         public Transform transform { get { return gameObject.transform; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
     }
