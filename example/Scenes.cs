@@ -28,6 +28,7 @@ public static class Scenes
         var go = new GameObject(name, types);
         if (parent != null) go.transform.SetParent(parent);
         go.transform.localPosition = new Vector3(x, y, 0);
+        go.transform.localScale = Vector3.one;
         return go;
     }
 
@@ -345,6 +346,7 @@ public static class Scenes
         Obj("healthBarBoss", manager.thanhmauBoss.transform).AddComponent<Image>().sprite = Art("boss_health");
 
         manager.popUpWIn = Inactive(Obj("popUpWIn", canvas));
+        manager.popUpWIn.transform.localScale = Vector3.one * 0.5f;
         manager.popUpWIn.AddComponent<PopUpWinDoMove>();
         Btn("Next", manager.popUpWIn.transform, manager.btnNextLevel);
         Btn("Restart", manager.popUpWIn.transform, manager.btnRestartLevel);
@@ -361,7 +363,6 @@ public static class Scenes
         manager.star1 = WinStar(1);
         manager.star2 = WinStar(2);
         manager.star3 = WinStar(3);
-        manager.popUpWIn.transform.localScale = Vector3.one * 0.5f;
         manager.youwon = Inactive(Obj("youwon", canvas));
         manager.youwon.AddComponent<Image>().sprite = Art("youwon");
 
