@@ -3,9 +3,9 @@ using UnityEngine;
 public class explosions_script : MonoBehaviour
 {
     // Use this for initialization
-    void Start()
+    void OnEnable()
     {
-        // Returned to the pool through Recycle one second after Start.
+        // Returned to the pool through Recycle one second after each enable.
         Invoke("Destroyobj", 1f);
     }
 

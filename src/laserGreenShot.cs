@@ -5,10 +5,10 @@ public class laserGreenShot : MonoBehaviour
 
 
     // Use this for initialization
-    void Start()
+    void OnEnable()
     {
 
-        // Returned to the pool 0.3 seconds after Start.
+        // Returned to the pool 0.3 seconds after each enable.
         Invoke("Destroyobj", 0.3f);
 
     }

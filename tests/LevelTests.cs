@@ -365,7 +365,15 @@ public class LevelTests : GameTest
         GameObject lost = healthBar.Instance.ExplosionLost.Spawn();
         Game.Wait(0.4f);
         Assert.False(spark.activeSelf);
-        Game.Wait(2);
+        spark = ManagerController.Instance.ExplosionDan.Spawn(Vector3.zero, Quaternion.identity);
+        Game.Wait(0.4f);
+        Assert.False(spark.activeSelf);
+        GameObject small = healthBar.Instance.ExplosionDinhDan.Spawn(Vector3.zero, Quaternion.identity);
+        Game.Wait(1.1f);
+        Assert.False(small.activeSelf);
+        small = healthBar.Instance.ExplosionDinhDan.Spawn(Vector3.zero, Quaternion.identity);
+        Game.Wait(1.1f);
+        Assert.False(small.activeSelf);
         Assert.True(lost == null);
     }
 }
