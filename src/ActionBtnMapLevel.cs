@@ -89,9 +89,9 @@ public class ActionBtnMapLevel : MonoBehaviour
     {
         index = PlayerPrefs.GetInt("index");
         MaxMoney = PlayerPrefs.GetInt("Money");
-        // Cost is listMoney[index]. A purchase reads the next cost before saving, so the list
-        // needs an entry at index + 1. Only a purchase adds the bullet damage bonus.
-        if (MaxMoney >= listMoney[index])
+        // Cost is listMoney[index]. A purchase shows the next cost, so the last entry is only
+        // shown and never bought. Only a purchase adds the bullet damage bonus.
+        if (index + 1 < listMoney.Count && MaxMoney >= listMoney[index])
         {
             MaxMoney -= listMoney[index];
             TextCost.text = listMoney[index + 1].ToString();

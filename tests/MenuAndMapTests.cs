@@ -124,8 +124,6 @@ public class MapTests : GameTest
         PlayerPrefs.SetInt("Money", 5000);
         Game.Click("Upgrade");
         Game.Click("Pow");
-        Assert.Contains("ArgumentOutOfRangeException", errors.ToString());
-        errors.GetStringBuilder().Clear();
         Assert.Equal((5000, 10, 20), (PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("index"), PlayerPrefs.GetInt("ScoreDan")));
     }
 
