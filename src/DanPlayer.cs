@@ -55,12 +55,11 @@ public class DanPlayer : MonoBehaviour {
         {
             if (IDBull == 1)
             {
-                // This rotation comes from the ship's position vector turned toward a fixed
-                // direction. Where the angle exceeds the step (3 or 1.5 radians), the result
-                // depends on where the ship is.
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(0.2f, 1, 1), 3, 0)));
+                // This rotation turns straight up toward a fixed direction, so the spread is the
+                // same wherever the ship is.
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(0.2f, 1, 1), 3, 0)));
                 bullet_player[IDBull].Spawn(transform.position, transform.rotation);
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(-0.2f, 1, 1), 3, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(-0.2f, 1, 1), 3, 0)));
             }
             else if (IDBull == 2)
             {
@@ -71,19 +70,19 @@ public class DanPlayer : MonoBehaviour {
             }
             else if (IDBull == 0)
             {
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(0.4f, 1, 1), 1.5f, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(0.4f, 1, 1), 1.5f, 0)));
                 bullet_player[IDBull].Spawn(transform.position, transform.rotation);
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(-0.4f, 1, 1), 1.5f, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(-0.4f, 1, 1), 1.5f, 0)));
             }
         }
         else if (PlayerControler.Ins.status >= 4)
         {
             if (IDBull == 1)
             {
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(0.3f, 1, 1), 3, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(0.3f, 1, 1), 3, 0)));
                 bullet_player[IDBull].Spawn(transform.position - new Vector3(0.1f, 0, 0), transform.rotation);
                 bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.1f, 0, 0), transform.rotation);
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(-0.3f, 1, 1), 3, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(-0.3f, 1, 1), 3, 0)));
             }
             else if (IDBull == 2)
             {
@@ -98,10 +97,10 @@ public class DanPlayer : MonoBehaviour {
             {
                 // All four bullets are angled. The outer pair turns by up to 1.5 radians toward
                 // ±0.4, the inner pair by up to 2 radians toward ±0.2.
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(0.4f, 1, 1), 1.5f, 0)));
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.1f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(0.2f, 1, 1), 2, 0)));
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.1f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(-0.2f, 1, 1), 2, 0)));
-                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(transform.position, new Vector3(-0.4f, 1, 1), 1.5f, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(0.4f, 1, 1), 1.5f, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(0.1f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(0.2f, 1, 1), 2, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.1f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(-0.2f, 1, 1), 2, 0)));
+                bullet_player[IDBull].Spawn(transform.position - new Vector3(-0.2f, 0, 0), Quaternion.LookRotation(Vector3.RotateTowards(Vector3.up, new Vector3(-0.4f, 1, 1), 1.5f, 0)));
             }
         }
      }

@@ -433,16 +433,15 @@ public class EnemyShip : MonoBehaviour {
     }
     float healthEnemy;
     /// <summary>
-    /// Damage is applied only while health is above zero, so death happens on the first hit after
-    /// health reaches zero or below, not on the hit that takes it there. Example: 200 health and
-    /// 100 damage per shot gives 100, then 0, and the third hit calls EnemyDie.
+    /// Damage is applied while health is above zero, and the hit that takes it to zero or below
+    /// calls EnemyDie. Example: 200 health and 100 damage per shot gives 100, then 0 and death.
     /// </summary>
     private void TruMau()
     {
         // Path values 6, 7, 8, 9, 11 and 12 are the boss values used in OnEnable and DiChuyen.
         // Only these update the boss health bar, and adding a boss value means changing all three
-        // lists.
-        if (SpawnEnemyPath.Ins._value == 6 || SpawnEnemyPath.Ins._value == 7 || SpawnEnemyPath.Ins._value == 8 || SpawnEnemyPath.Ins._value == 9 || SpawnEnemyPath.Ins._value == 11 || SpawnEnemyPath.Ins._value == 12)
+        // lists. index is this ship's own value, captured in OnEnable.
+        if (index == 6 || index == 7 || index == 8 || index == 9 || index == 11 || index == 12)
         {
             if (healthEnemy > 0)
             {
@@ -456,7 +455,7 @@ public class EnemyShip : MonoBehaviour {
                  health_Bar = healthEnemy / max_healthEnemy;
                 setHealthBar(health_Bar);
             }
-            else
+            if (healthEnemy <= 0)
             {
                 // The explosion is created with Instantiate rather than the pool used for bullet
                 // hits, so each death adds a new object.
@@ -471,7 +470,7 @@ public class EnemyShip : MonoBehaviour {
             {
                 healthEnemy -= DanControler.Instance.scoreDan;
             }
-            else
+            if (healthEnemy <= 0)
             {
                 Instantiate(ExplosionEnemy, _trans.position, transform.rotation);
                 healthEnemy = 0;

@@ -159,28 +159,29 @@ public class ManagerController : MonoBehaviour
             isShowWin = true;
 
             ScorePlayer.text = PlayerControler.Ins.ScorePlayer.ToString();
-            PlayerPrefs.SetInt("ScoreLevel" + levelgame, PlayerControler.Ins.ScorePlayer);
+            PlayerPrefs.SetInt("ScoreLevel" + levelgame, Math.Max(PlayerPrefs.GetInt("ScoreLevel" + levelgame), PlayerControler.Ins.ScorePlayer));
 
             // Returns null if the "score" file is missing. The list needs at least levelgame
             // entries, since level 1 maps to index 0.
             List<LevelInfor> levelInfors = ReadWriteFile.ReadList<List<LevelInfor>>("score");
 
             // Below 500 no star is shown and NumStar is left as saved. 500–699 gives 1, 700–1800
-            // gives 2, above 1800 gives 3. For example, 1800 earns 2 and 1801 earns 3.
+            // gives 2, above 1800 gives 3. For example, 1800 earns 2 and 1801 earns 3. NumStar
+            // keeps the best count, as "ScoreLevel" keeps the best score.
             if (PlayerControler.Ins.ScorePlayer >= 500 && PlayerControler.Ins.ScorePlayer < 700)
             {
-                levelInfors[levelgame - 1].NumStar = 1;
+                levelInfors[levelgame - 1].NumStar = Math.Max(levelInfors[levelgame - 1].NumStar, 1);
                 star1.SetActive(true);
             }
             else if (PlayerControler.Ins.ScorePlayer >= 700 && PlayerControler.Ins.ScorePlayer <= 1800)
             {
-                levelInfors[levelgame - 1].NumStar = 2;
+                levelInfors[levelgame - 1].NumStar = Math.Max(levelInfors[levelgame - 1].NumStar, 2);
                 star1.SetActive(true);
                 star2.SetActive(true);
             }
             else if (PlayerControler.Ins.ScorePlayer > 1800)
             {
-                levelInfors[levelgame - 1].NumStar = 3;
+                levelInfors[levelgame - 1].NumStar = Math.Max(levelInfors[levelgame - 1].NumStar, 3);
                 star1.SetActive(true);
                 star2.SetActive(true);
                 star3.SetActive(true);

@@ -84,6 +84,11 @@ public class LevelTests : GameTest
         Child("Gun2").SetActive(true);
         Game.Wait(0.5f);
         Assert.Equal(9, Live("Dan2").Count);
+        PlayerControler.Ins.id = 0;
+        Game.Wait(0.2f);
+        Game.Drag(2, 2);
+        Game.Wait(0.2f);
+        Assert.Equal(3, Live("Dan1").Select(b => b.transform.rotation).Distinct().Count());
     }
 
     [Fact]
@@ -134,13 +139,18 @@ public class LevelTests : GameTest
         Assert.Equal(new Color(1, 0.3f, 0.3f, 1), enemy.GetComponent<SpriteRenderer>().color);
         Game.Wait(0.2f);
         Assert.Equal(Color.white, enemy.GetComponent<SpriteRenderer>().color);
-        Hit(bullet, enemy.transform.position);
         Assert.True(enemy.activeSelf);
         Assert.Equal(0, PlayerControler.Ins.ScorePlayer);
         Hit(bullet, enemy.transform.position);
         Assert.False(enemy.activeSelf);
         Assert.Equal("50", Find<Text>("Score").text);
         Assert.NotEmpty(Live("ItemDan").Concat(Live("StarDiem")).Concat(Live("TangMau")));
+        Level(5, false, new[] { 1, 6 });
+        Game.Wait(2.5f);
+        Assert.Null(GameObject.Find("healthBarBoss"));
+        enemy = Live("Enemy1")[0];
+        Hit(bullet, enemy.transform.position);
+        Assert.True(enemy.activeSelf);
     }
 
     [Fact]
@@ -293,7 +303,7 @@ public class LevelTests : GameTest
     {
         Load("MapLevel");
         Level(30, false, new[] { 1 });
-        PlayerControler.Ins.ScorePlayer = 600;
+        PlayerControler.Ins.ScorePlayer = 2000;
         ManagerController.Instance.ShowWin();
         Game.Wait(5);
         ManagerController won = ManagerController.Instance;
@@ -302,8 +312,10 @@ public class LevelTests : GameTest
         Assert.Equal(0, PlayerControler.Ins.ScorePlayer);
         Assert.Null(GameObject.Find("popUpWIn"));
         Assert.Equal(31, PlayerPrefs.GetInt("MaxLevel"));
+        PlayerControler.Ins.ScorePlayer = 600;
         ManagerController.Instance.ShowWin();
         Game.Wait(5);
+        Assert.Equal(3, ReadWriteFile.ReadList<List<LevelInfor>>("score")[29].NumStar);
         Game.Click("Next");
         Assert.Equal("MapLevel", SceneManager.loadedScene);
         Level(30, false, new[] { 1 });
