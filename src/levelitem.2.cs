@@ -23,19 +23,19 @@ public class levelitem : MonoBehaviour
         GetComponent<Button>().onClick.AddListener(() => { itemlevelclick(); });
         num = LevelControler.index;
         MaxLevel = PlayerPrefs.GetInt("MaxLevel");
-        int num1 = PlayerPrefs.GetInt("levelgame");
-        // Stars come from the score under "ScoreLevel" plus the saved level number, e.g.
-        // "ScoreLevel3". They are read only when that level is within MaxLevel.
+        int num1 = System.Convert.ToInt32(name);
+        // Stars come from the score under "ScoreLevel" plus this button's level number (its
+        // name), e.g. "ScoreLevel3". They are read only when that level is within MaxLevel.
         if (num1 <= MaxLevel)
         {
             int t = PlayerPrefs.GetInt("ScoreLevel" + num1.ToString());// diem  level 
-            // 1000 or more shows star3, 300 to 499 shows star2, and 100 to 299 shows star1.
+            // 1000 or more shows star3, 300 to 999 shows star2, and 100 to 299 shows star1.
             if (t >= 1000)
             {
                 star3.SetActive(true);
 
             }
-            else if (t >= 300 && t < 500)
+            else if (t >= 300 && t < 1000)
             {
                 star2.SetActive(true);
                 star1.SetActive(false);
