@@ -16,8 +16,8 @@ public class HomeButton : MonoBehaviour
 
     void Start()
     {
-        // AudioListener.volume outlives scene loads, so the icon follows it. A value other than 0
-        // or 1 keeps the default sprite.
+        // AudioListener.volume outlives scene loads, so the icon and the muted flag follow it. A
+        // value other than 0 or 1 keeps the default sprite.
         if (AudioListener.volume == 1)
         {
             Image vl = BtnSound.GetComponent<Image>();
@@ -27,6 +27,7 @@ public class HomeButton : MonoBehaviour
         {
             Image vl = BtnSound.GetComponent<Image>();
             vl.sprite = soundOff;
+            isVolum = true;
         }
         BtnPlay.onClick.AddListener(ActionBtnPlayClick);
         BtnRate.onClick.AddListener(ActionBtnRateClick);

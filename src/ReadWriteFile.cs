@@ -19,10 +19,12 @@ public class ReadWriteFile
             BinaryFormatter bf = new BinaryFormatter();
             // File.Create overwrites any existing file. Errors are only logged, so callers cannot
             // tell that a save failed.
-            FileStream file = File.Create(Application.persistentDataPath + "/" + fileName + defaultExtention);
-            bf.Serialize(file, data);
+            using (FileStream file = File.Create(Application.persistentDataPath + "/" + fileName + defaultExtention))
+            {
+                bf.Serialize(file, data);
 
-            file.Close();
+                file.Close();
+            }
         }
         catch (System.Exception ex)
         {
@@ -44,9 +46,11 @@ public class ReadWriteFile
             // Limits deserialization to primitives, enums, string, decimal, DateTime, this
             // assembly's types, and arrays or lists of them.
             bf.Binder = new SaveBinder();
-            FileStream file = File.Open(Application.persistentDataPath + "/" + fileName + defaultExtention, FileMode.Open);
-            shList = (T)bf.Deserialize(file);
-            file.Close();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/" + fileName + defaultExtention, FileMode.Open))
+            {
+                shList = (T)bf.Deserialize(file);
+                file.Close();
+            }
             return shList;
         }
 
