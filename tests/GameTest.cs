@@ -12,7 +12,7 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
     protected readonly string saves = Directory.CreateTempSubdirectory("shooter").FullName;
-    protected readonly StringWriter errors = new StringWriter();
+    readonly StringWriter errors = new StringWriter();
     readonly TextWriter stderr = Console.Error;
 
     protected GameTest()
