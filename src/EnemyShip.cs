@@ -452,8 +452,7 @@ public class EnemyShip : MonoBehaviour {
                  // The fill is the remaining health fraction. Example: 16000 max with 4000 left
                  // gives 0.25. It can go below zero on the last damaging hit, since health is
                  // subtracted without clamping.
-                 health_Bar = healthEnemy / max_healthEnemy;
-                setHealthBar(health_Bar);
+                setHealthBar(healthEnemy / max_healthEnemy);
             }
             if (healthEnemy <= 0)
             {
@@ -478,15 +477,11 @@ public class EnemyShip : MonoBehaviour {
             }
         }
     }
-    Image Barboss;
-    float health_Bar;
     public void setHealthBar(float myHealth)
     {
         // The bar is looked up by name on every hit, so an object called "healthBarBoss" must
         // exist and be active when a boss takes damage, or Find returns null.
-        Barboss = GameObject.Find("healthBarBoss").GetComponent<Image>();
-       
-        Barboss.fillAmount = myHealth;
+        GameObject.Find("healthBarBoss").GetComponent<Image>().fillAmount = myHealth;
     }
     /// <summary>
     /// The two spawner counters are decremented before the win check, so the kill that brings both

@@ -20,13 +20,11 @@ public class HomeButton : MonoBehaviour
         // value other than 0 or 1 keeps the default sprite.
         if (AudioListener.volume == 1)
         {
-            Image vl = BtnSound.GetComponent<Image>();
-            vl.sprite = soundOn;
+            BtnSound.GetComponent<Image>().sprite = soundOn;
         }
         else if (AudioListener.volume == 0)
         {
-            Image vl = BtnSound.GetComponent<Image>();
-            vl.sprite = soundOff;
+            BtnSound.GetComponent<Image>().sprite = soundOff;
             isVolum = true;
         }
         BtnPlay.onClick.AddListener(ActionBtnPlayClick);
@@ -67,16 +65,14 @@ public class HomeButton : MonoBehaviour
             isVolum = true;
             AudioListener.pause = true;
             AudioListener.volume = 0;
-            Image vl = BtnSound.GetComponent<Image>();
-            vl.sprite = soundOff;
+            BtnSound.GetComponent<Image>().sprite = soundOff;
         }
         else
         {
             isVolum = false;
             AudioListener.pause = false;
             AudioListener.volume = 1;
-            Image vl = BtnSound.GetComponent<Image>();
-            vl.sprite = soundOn;
+            BtnSound.GetComponent<Image>().sprite = soundOn;
         }
 
     }

@@ -36,7 +36,6 @@ public class LevelItem : MonoBehaviour
     {
         // Content.text must be a plain integer, or Convert.ToInt32 throws FormatException.
         index = Convert.ToInt32(this.Content.text);
-        int x = PlayerPrefs.GetInt("MaxLevel",1);
         if (index > PlayerPrefs.GetInt("MaxLevel", 1))
         {
             text.SetActive(false);

@@ -47,20 +47,20 @@ public class ManagerController : MonoBehaviour
             else if (rand > 30 && rand < 40) ObjectPoolExtensions.Spawn(itemVatPhamDan[3], _transform.position, _transform.rotation);
             else if (rand < 100 && rand >= 40)
             {
-                GameObject star = ObjectPoolExtensions.Spawn(StarDiem, _transform.position, _transform.rotation);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position, _transform.rotation);
 
             }
             else if (rand >= 100 && rand < 150)
             {
-                GameObject star = ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(-0.2f, 0), _transform.rotation);
-                GameObject star1 = ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(0.2f, 0), _transform.rotation);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(-0.2f, 0), _transform.rotation);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(0.2f, 0), _transform.rotation);
 
             }
             else if (rand >= 150 && rand < 190)
             {
-                GameObject star = ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(-0.2f, 0), _transform.rotation);
-                GameObject star1 = ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(0.2f, 0), _transform.rotation);
-                GameObject star2 = ObjectPoolExtensions.Spawn(StarDiem, _transform.position, Quaternion.identity);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(-0.2f, 0), _transform.rotation);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position + new Vector3(0.2f, 0), _transform.rotation);
+                ObjectPoolExtensions.Spawn(StarDiem, _transform.position, Quaternion.identity);
             }
             else if (rand >= 190 && rand < 200) ObjectPoolExtensions.Spawn(TangMau, _transform.position, _transform.rotation);
         }

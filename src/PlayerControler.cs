@@ -28,7 +28,6 @@ public class PlayerControler : MonoBehaviour
     private float _maxY;
     public Vector2 PlayerPos;
     public GameObject bullet;
-    private Vector3 abc;
     void Awake()
     {
         Ins = this;
@@ -67,9 +66,8 @@ public class PlayerControler : MonoBehaviour
                 // far before the ship moves again.
                 if (PlayerPos.x < (_maxX) && PlayerPos.x > (-_maxX) && PlayerPos.y < (_maxY - 0.5f) && PlayerPos.y > (-_maxY + 0.5f))
                 {
-                    abc = PlayerPos;
                     // Eases toward the target. When deltaTime * speed ≥ 1 it snaps straight there.
-                    transform.position = Vector2.Lerp(transform.position, abc, Time.deltaTime * speed);
+                    transform.position = Vector2.Lerp(transform.position, PlayerPos, Time.deltaTime * speed);
                 }
                 oldPos = newPos;
             }
