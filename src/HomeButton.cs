@@ -9,7 +9,7 @@ public class HomeButton : MonoBehaviour
     public Button BtnQuit;
     public Button BtnMore;
 	public GameObject PopupExit;
-    private bool isVolum = false;
+    private bool isMuted = false;
 
     public Sprite soundOn;
     public Sprite soundOff;
@@ -25,7 +25,7 @@ public class HomeButton : MonoBehaviour
         else if (AudioListener.volume == 0)
         {
             BtnSound.GetComponent<Image>().sprite = soundOff;
-            isVolum = true;
+            isMuted = true;
         }
         BtnPlay.onClick.AddListener(ActionBtnPlayClick);
         BtnRate.onClick.AddListener(ActionBtnRateClick);
@@ -59,17 +59,17 @@ public class HomeButton : MonoBehaviour
     public void ActionBtnSoundClick()
     {
         SoundController.Instance.PlaySoundEffect(Sounds.button);
-        // isVolum true means muted. Pause, volume and sprite change together so they stay in step.
-        if (!isVolum)
+        // Pause, volume and sprite change together so they stay in step.
+        if (!isMuted)
         {
-            isVolum = true;
+            isMuted = true;
             AudioListener.pause = true;
             AudioListener.volume = 0;
             BtnSound.GetComponent<Image>().sprite = soundOff;
         }
         else
         {
-            isVolum = false;
+            isMuted = false;
             AudioListener.pause = false;
             AudioListener.volume = 1;
             BtnSound.GetComponent<Image>().sprite = soundOn;

@@ -76,11 +76,11 @@ public class ManagerController : MonoBehaviour
         Transform tranPath = GameObject.Find("PathsEnemy").transform;
         foreach (Transform itemPath in tranPath)
         {
-            DOTweenPath dOTweenPath = itemPath.GetComponent<DOTweenPath>();
-            Vector3[] vPath = new Vector3[dOTweenPath.wps.Count];
-            for (int j = 0; j < dOTweenPath.wps.Count; j++)
+            DOTweenPath tweenPath = itemPath.GetComponent<DOTweenPath>();
+            Vector3[] vPath = new Vector3[tweenPath.wps.Count];
+            for (int j = 0; j < tweenPath.wps.Count; j++)
             {
-                vPath[j] = dOTweenPath.wps[j];
+                vPath[j] = tweenPath.wps[j];
             }
             VPath.Add(vPath);
         }
@@ -227,9 +227,9 @@ public class ManagerController : MonoBehaviour
         {
             string[] row = item.Split(',');
             List<int> newLine = new List<int>();
-            foreach (string item2 in row)
+            foreach (string value in row)
             {
-                newLine.Add(Convert.ToInt32(item2));
+                newLine.Add(Convert.ToInt32(value));
             }
             listInt.Add(newLine);
         }
@@ -238,12 +238,12 @@ public class ManagerController : MonoBehaviour
 	{
 		// The count is captured first and child 0 is always taken. SetParent(null) shrinks
 		// childCount and shifts indices.
-		int c = Trans.childCount;
-		for (int i = 0; i < c; i++)
+		int count = Trans.childCount;
+		for (int i = 0; i < count; i++)
 		{
-			Transform Trans0 = Trans.GetChild(0);
-			Trans0.SetParent(null);
-			Trans0.Recycle();
+			Transform child = Trans.GetChild(0);
+			child.SetParent(null);
+			child.Recycle();
 		}
 	}
 }

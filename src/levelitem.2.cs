@@ -23,24 +23,24 @@ public class levelitem : MonoBehaviour
         GetComponent<Button>().onClick.AddListener(() => { itemlevelclick(); });
         num = LevelControler.index;
         MaxLevel = PlayerPrefs.GetInt("MaxLevel");
-        int num1 = System.Convert.ToInt32(name);
+        int level = System.Convert.ToInt32(name);
         // Stars come from the score under "ScoreLevel" plus this button's level number (its
         // name), e.g. "ScoreLevel3". They are read only when that level is within MaxLevel.
-        if (num1 <= MaxLevel)
+        if (level <= MaxLevel)
         {
-            int t = PlayerPrefs.GetInt("ScoreLevel" + num1.ToString());// diem  level 
+            int score = PlayerPrefs.GetInt("ScoreLevel" + level.ToString());// diem  level 
             // 1000 or more shows star3, 300 to 999 shows star2, and 100 to 299 shows star1.
-            if (t >= 1000)
+            if (score >= 1000)
             {
                 star3.SetActive(true);
 
             }
-            else if (t >= 300 && t < 1000)
+            else if (score >= 300 && score < 1000)
             {
                 star2.SetActive(true);
                 star1.SetActive(false);
             }
-            else if (t >= 100 && t < 300)
+            else if (score >= 100 && score < 300)
             {
                 star1.SetActive(true);
                 star2.SetActive(false);
