@@ -69,7 +69,7 @@ public class DanEnemy : MonoBehaviour {
         if (ManagerController.Instance.isShowWin)
         {
             healthBar.Instance.ExplosionDinhDan.Spawn(_trans.position, _trans.rotation);
-            base.gameObject.Recycle();
+            gameObject.Recycle();
         }
     }
     /// <summary>
@@ -84,7 +84,7 @@ public class DanEnemy : MonoBehaviour {
         }
         else if (healthDanEnemy <= 0)
         {          
-            base.gameObject.Recycle();
+            gameObject.Recycle();
         }
     }
 }

@@ -254,7 +254,7 @@ public class EnemyShip : MonoBehaviour {
         SoundController.Instance.PlaySoundEffect(Sounds.Danenemy);
         // c is 0 to 9, so prefab 2 is chosen with a 3 in 10 chance. Otherwise it is prefab 0 or 1.
         // DanEnemy must hold at least 3 entries.
-        int c = UnityEngine.Random.Range(0, 10);
+        int c = Random.Range(0, 10);
         if (c <=2)
         {
             danrandom = 2;
@@ -262,14 +262,14 @@ public class EnemyShip : MonoBehaviour {
         else
         {
             // The upper bound 2 is exclusive for ints, so only 0 or 1 come out here.
-            danrandom = UnityEngine.Random.RandomRange(0, 2);
+            danrandom = Random.RandomRange(0, 2);
         }
         _pos = _trans.position;
         _danSpawn = DanEnemy[danrandom];
         // t is 0 to 9 and picks the pattern. The thresholds differ for each index. Where a gap
         // exists, such as t equal to 2 or 3 for index 8, the value falls through to the final
         // else.
-        int t = UnityEngine.Random.Range(0, 10);
+        int t = Random.Range(0, 10);
         // index is the path value captured in OnEnable, so the pattern set follows the path, and
         // bosses use values 6 to 12. An index not listed, such as 0, fires nothing.
         if (index == 6)

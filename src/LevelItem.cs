@@ -102,7 +102,7 @@ public class LevelItem : MonoBehaviour
                 box.SetActive(true);
                 box.GetComponent<Image>().sprite = vang;
                 break;
-        };
+        }
     }
 
 

@@ -21,9 +21,9 @@ public class ManagerController : MonoBehaviour
     public GameObject thanhmauBoss;
     public GameObject ExplosionDan;
     public float cur_Health;
-    public UnityEngine.UI.Text ScorePlayer;
-    public UnityEngine.UI.Text HightScore;
-    public UnityEngine.UI.Text Coin;
+    public Text ScorePlayer;
+    public Text HightScore;
+    public Text Coin;
     public int maxLevel;
     public int coin;
     public List<GameObject> itemVatPhamDan;
@@ -145,7 +145,7 @@ public class ManagerController : MonoBehaviour
     {
         // MaxLevel only ever rises, so replaying an old level never relocks later ones. Winning
         // level 30 stores 31.
-        if ((PlayerPrefs.GetInt("MaxLevel")) < (levelgame + 1))// levelgame la bien luu so level choi
+        if (PlayerPrefs.GetInt("MaxLevel") < levelgame + 1)// levelgame la bien luu so level choi
         {
             PlayerPrefs.SetInt("MaxLevel", levelgame + 1);
         }

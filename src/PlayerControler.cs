@@ -46,18 +46,18 @@ public class PlayerControler : MonoBehaviour
         if (Input.touchCount > 0)
         {
             // Movement is relative: the ship follows finger deltas, not the finger position.
-            if (UnityEngine.Input.GetTouch(0).phase == TouchPhase.Began)
+            if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
 
-                oldPos = Camera.main.ScreenToWorldPoint(UnityEngine.Input.GetTouch(0).position);
+                oldPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
                 PlayerPos = transform.position;
             }
         }
         if (Input.touchCount > 0)
         {
-            if (UnityEngine.Input.GetTouch(0).phase == TouchPhase.Moved)
+            if (Input.GetTouch(0).phase == TouchPhase.Moved)
             {
-                Vector2 newPos = Camera.main.ScreenToWorldPoint(UnityEngine.Input.GetTouch(0).position);
+                Vector2 newPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
                 Vector2 distance = newPos - oldPos;
                 PlayerPos += distance;
 

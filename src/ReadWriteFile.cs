@@ -26,7 +26,7 @@ public class ReadWriteFile
                 file.Close();
             }
         }
-        catch (System.Exception ex)
+        catch (Exception ex)
         {
             Debug.Log("Luu loi! " + ex.Message);
         }

@@ -9,7 +9,7 @@ public class ScrollingBackground : MonoBehaviour
     void Start()
     {
         // Range(0, 2) with ints yields only 0 or 1, so each material is picked half the time.
-        int rd = UnityEngine.Random.Range(0, 2);
+        int rd = Random.Range(0, 2);
         if (rd == 1)
         {
             GetComponent<MeshRenderer>().material = mat1;
