@@ -19,7 +19,7 @@ public class ActionBtnMapLevel : MonoBehaviour
     private int Cost;
     public float pow;
     public int scoredan;
-    private int MaxMoney;
+    private int Money;
 	public Text TextCost;
     public List<int> listMoney;
 
@@ -88,18 +88,18 @@ public class ActionBtnMapLevel : MonoBehaviour
     public void SetPower()
     {
         index = PlayerPrefs.GetInt("index");
-        MaxMoney = PlayerPrefs.GetInt("Money");
+        Money = PlayerPrefs.GetInt("Money");
         // Cost is listMoney[index]. A purchase shows the next cost, so the last entry is only
         // shown and never bought. Only a purchase adds the bullet damage bonus.
-        if (index + 1 < listMoney.Count && MaxMoney >= listMoney[index])
+        if (index + 1 < listMoney.Count && Money >= listMoney[index])
         {
-            MaxMoney -= listMoney[index];
+            Money -= listMoney[index];
             TextCost.text = listMoney[index + 1].ToString();
             scoredan = PlayerPrefs.GetInt("ScoreDan");
             PlayerPrefs.SetInt ("ScoreDan", scoredan + 10);
             PlayerPrefs.SetInt("index", index + 1);
-			GameObject.Find("money").GetComponent<Text> ().text = MaxMoney.ToString();
-            PlayerPrefs.SetInt("Money", MaxMoney);
+			GameObject.Find("money").GetComponent<Text> ().text = Money.ToString();
+            PlayerPrefs.SetInt("Money", Money);
             Power.GetComponent<Image>().fillAmount += 0.1f;
             PlayerPrefs.SetFloat("Pow", Power.GetComponent<Image>().fillAmount);
         }
