@@ -27,7 +27,7 @@ public class EnemyShip : MonoBehaviour {
     }
     /// <summary>
     /// The ship is pooled, so this runs on every reuse and resets colour, stats and the death flag.
-    /// It reads the shared path value from SpawnEnemyPath at enable time, so the spawner must set
+    /// It reads the enemy kind (_value) from SpawnEnemyPath at enable time, so the spawner must set
     /// _value before enabling the ship.
     /// </summary>
     void OnEnable()
@@ -36,7 +36,7 @@ public class EnemyShip : MonoBehaviour {
         _render.color = Color.white;
         index = SpawnEnemyPath.Ins._value;
         // Health is chosen by saved level in bands of five: 1–5, 6–10, up to 26–30. Only the boss
-        // value for that band gets the large figure. A level above 30 matches no branch, so
+        // kind for that band gets the large figure. A level above 30 matches no branch, so
         // max_healthEnemy keeps whatever the pooled object last held, or the inspector value on
         // first use.
         if (PlayerPrefs.GetInt("levelgame") <=5 )
@@ -154,7 +154,7 @@ public class EnemyShip : MonoBehaviour {
         // the transform at once.
         _trans.DOKill();
         _trans.position = ManagerController.Instance.VPath[pathindex][0];
-        // Boss path values take the entry path first, then switch to a looping patrol. Normal
+        // Boss kinds take the entry path first, then switch to a looping patrol. Normal
         // enemies start firing at once and fly the path a single time.
         if(SpawnEnemyPath.Ins._value==6|| SpawnEnemyPath.Ins._value == 7|| SpawnEnemyPath.Ins._value == 8|| SpawnEnemyPath.Ins._value == 9 || SpawnEnemyPath.Ins._value == 11 || SpawnEnemyPath.Ins._value == 12)
         {
@@ -270,8 +270,8 @@ public class EnemyShip : MonoBehaviour {
         // exists, such as t equal to 2 or 3 for index 8, the value falls through to the final
         // else.
         int t = Random.Range(0, 10);
-        // index is the path value captured in OnEnable, so the pattern set follows the path, and
-        // bosses use values 6 to 12. An index not listed, such as 0, fires nothing.
+        // index is the enemy kind captured in OnEnable, so the pattern set follows the kind, and
+        // bosses use kinds 6 to 12. An index not listed, such as 0, fires nothing.
         if (index == 6)
         {
             if (t <= 3)
@@ -438,9 +438,9 @@ public class EnemyShip : MonoBehaviour {
     /// </summary>
     private void TruMau()
     {
-        // Path values 6, 7, 8, 9, 11 and 12 are the boss values used in OnEnable and DiChuyen.
-        // Only these update the boss health bar, and adding a boss value means changing all three
-        // lists. index is this ship's own value, captured in OnEnable.
+        // Kinds 6, 7, 8, 9, 11 and 12 are the boss kinds used in OnEnable and DiChuyen. Only
+        // these update the boss health bar, and adding a boss kind means changing all three
+        // lists. index is this ship's own kind, captured in OnEnable.
         if (index == 6 || index == 7 || index == 8 || index == 9 || index == 11 || index == 12)
         {
             if (healthEnemy > 0)
