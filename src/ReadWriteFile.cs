@@ -22,8 +22,6 @@ public class ReadWriteFile
             using (FileStream file = File.Create(Application.persistentDataPath + "/" + fileName + defaultExtention))
             {
                 bf.Serialize(file, data);
-
-                file.Close();
             }
         }
         catch (Exception ex)
@@ -49,7 +47,6 @@ public class ReadWriteFile
             using (FileStream file = File.Open(Application.persistentDataPath + "/" + fileName + defaultExtention, FileMode.Open))
             {
                 shList = (T)bf.Deserialize(file);
-                file.Close();
             }
             return shList;
         }
